@@ -7,8 +7,8 @@ namespace SisLib
     
     
     /// <summary>
-    /// The control's outgoing event dispinterface. The GUID must stay equal to the IID that
-    /// _DSisEvents_EventProvider.Init builds from its 16 bytes.
+    /// The control's outgoing event dispinterface. Its GUID is the IID with which
+    /// _DSisEvents_EventProvider.Init asks the control for the connection point.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("719A6C8F-B580-11DD-AC08-0019155FD54E")]

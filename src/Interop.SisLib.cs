@@ -178,25 +178,8 @@ namespace SisLib
         private void Init()
         {
             global::System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
-            // The new Guid(byte[]) constructor needs exactly 16 bytes. This is passed as the IID
-            // of the outgoing interface whose connection point is requested.
-            System.Guid tmpIID = new System.Guid(new byte[] {
-                        143,
-                        108,
-                        154,
-                        113,
-                        128,
-                        181,
-                        221,
-                        17,
-                        172,
-                        8,
-                        0,
-                        25,
-                        21,
-                        95,
-                        213,
-                        78});
+            // The IID of the outgoing interface whose connection point is requested.
+            System.Guid tmpIID = typeof(global::SisLib._DSisEvents).GUID;
             // A failing HRESULT is thrown as an exception, which leaves both fields null. The add
             // that called Init then fails, and the next add tries Init again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
